@@ -1,0 +1,42 @@
+using System;
+using System.Diagnostics;
+
+/// <summary>
+/// Installs the libusb0 filter driver for the listed USB devices via rundll32.
+/// </summary>
+class ApplyFilterProgram
+{
+    public static void Main()
+    {
+        Process vendorProcess = null;
+        ProcessStartInfo vendorProcessInfo = new ProcessStartInfo();
+        vendorProcessInfo.FileName = Environment.GetEnvironmentVariable("windir") + "\\system32\\rundll32.exe";
+        // Vista requires elevation.
+        if (Environment.OSVersion.Version.Major >= 6)
+        {
+            vendorProcessInfo.Verb = "runas";
+        }
+        vendorProcessInfo.Arguments = "libusb0.dll,usb_install_np_rundll i -d=vid_05acpid_1290 -d=vid_05acpid_1291 -d=vid_05acpid_1292 -d=vid_05acpid_1293 -d=vid_05acpid_1294 -d=vid_05acpid_1295 -d=vid_05acpid_1296 -d=vid_05acpid_1297 -d=vid_05acpid_1298 -d=vid_05acpid_1299 -d=vid_05acpid_129A";
+        // Verb "runas" only takes effect through the shell, so UseShellExecute must stay true or
+        // elevation is lost.
+        vendorProcessInfo.UseShellExecute = true;
+
+        // Start throws if the user declines the elevation prompt; any such failure is swallowed,
+        // so the program exits quietly without installing.
+        try
+        {
+            vendorProcess = Process.Start(vendorProcessInfo);
+        }
+        catch
+        {
+        }
+        finally
+        {
+            if (vendorProcess != null)
+            {
+                // Only the handle is released; the installer is not awaited.
+                vendorProcess.Dispose();
+            }
+        }
+    }
+}
