@@ -16,7 +16,7 @@ class ApplyFilterProgram
         {
             vendorProcessInfo.Verb = "runas";
         }
-        vendorProcessInfo.Arguments = "libusb0.dll,usb_install_np_rundll i -d=vid_05acpid_1290 -d=vid_05acpid_1291 -d=vid_05acpid_1292 -d=vid_05acpid_1293 -d=vid_05acpid_1294 -d=vid_05acpid_1295 -d=vid_05acpid_1296 -d=vid_05acpid_1297 -d=vid_05acpid_1298 -d=vid_05acpid_1299 -d=vid_05acpid_129A";
+        vendorProcessInfo.Arguments = "libusb0.dll,usb_install_np_rundll i -d=vid_05ac&pid_1290 -d=vid_05ac&pid_1291 -d=vid_05ac&pid_1292 -d=vid_05ac&pid_1293 -d=vid_05ac&pid_1294 -d=vid_05ac&pid_1295 -d=vid_05ac&pid_1296 -d=vid_05ac&pid_1297 -d=vid_05ac&pid_1298 -d=vid_05ac&pid_1299 -d=vid_05ac&pid_129A";
         // Verb "runas" only takes effect through the shell, so UseShellExecute must stay true or
         // elevation is lost.
         vendorProcessInfo.UseShellExecute = true;
